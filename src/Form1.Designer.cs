@@ -337,7 +337,6 @@ namespace DoubleX3rd
             // 
             this.bndEffect.DataMember = "CharacterEffects";
             this.bndEffect.DataSource = this.dsDataSet;
-            this.bndEffect.Sort = "SerialNo";
             // 
             // dsDataSet
             // 
@@ -551,6 +550,8 @@ namespace DoubleX3rd
             送信補助GroupBox.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.bndEffect)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dsDataSet)).EndInit();
+            // Mono's BindingSource applies Sort at once, so it is set once the binding and its data set are initialized.
+            this.bndEffect.Sort = "SerialNo";
             ((System.ComponentModel.ISupportInitialize)(this.chocoa)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();

@@ -13,7 +13,7 @@ namespace DoubleX3rd
         /// Most recent total built by CalcDiceRoll, before the critical lower limit is applied; the
         /// limit steps and the roll post start from it.
         /// </summary>
-        DiceRoll _lastCreateDice = null;
+        DiceRoll _lastCreateDice;
 
         public Form1()
         {
@@ -398,21 +398,8 @@ namespace DoubleX3rd
             }
             if (this.cmbConnectedServers.Items.Count > 0)
             {
+                // Its SelectedIndexChanged fills the channels.
                 this.cmbConnectedServers.SelectedIndex = 0;
-                string serverName = (string)this.cmbConnectedServers.SelectedItem;
-
-                int serverID = this.chocoa.FindServerID(serverName);
-                if (serverID != 0)
-                {
-                    foreach (string channel in this.chocoa.GetChannelList(serverID))
-                    {
-                        this.cmbChannels.Items.Add(channel);
-                    }
-                    if (this.cmbChannels.Items.Count > 0)
-                    {
-                        this.cmbChannels.SelectedIndex = 0;
-                    }
-                }
             }
         }
 
