@@ -793,10 +793,10 @@ namespace DoubleX3rd
             _targetRow.CritAdd = Convert.ToInt32(this.txtCritAdd.Text);
             _targetRow.CritSign = Convert.ToInt32(this.cmbCritSign.SelectedValue);
             _targetRow.CritUnderLimit = Convert.ToInt32(this.txtCritUnderLimit.Text);
-            this.DialogResult = DialogResult.OK;
             // Set after the row is filled so that a failed conversion above throws before the
-            // dialog can close.
+            // dialog can close, and before DialogResult, which closes a modal form at once on Mono.
             _isClose = true;
+            this.DialogResult = DialogResult.OK;
             this.Close();
         }
 

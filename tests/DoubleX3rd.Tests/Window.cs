@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DoubleX3rd;
@@ -73,6 +74,43 @@ namespace DoubleX3rd.Tests
         public static Action<Form> Press(DialogResult result)
         {
             return f => f.DialogResult = result;
+        }
+
+        /// <summary>
+        /// A step that fills AddEffect's boxes, given as name and text, or name and value for a
+        /// combo, and presses OK.
+        /// </summary>
+        public static Action<Form> EnterEffect(params object[] boxesAndValues)
+        {
+            return f =>
+            {
+                for (int i = 0; i < boxesAndValues.Length; i += 2)
+                {
+                    var control = Field<Control>(f, (string)boxesAndValues[i]);
+                    if (control is ComboBox)
+                    {
+                        ((ComboBox)control).SelectedValue = boxesAndValues[i + 1];
+                    }
+                    else
+                    {
+                        control.Text = (string)boxesAndValues[i + 1];
+                    }
+                }
+                Field<Button>(f, "btnOK").PerformClick();
+            };
+        }
+
+        /// <summary>Clicks the context menu's item, or its sub-item, by its text.</summary>
+        public void Menu(string text, string subText = null)
+        {
+            var item = Get<ContextMenuStrip>("ctMenu").Items.Cast<ToolStripItem>().First(i => i.Text == text);
+            (subText == null ? item : ((ToolStripMenuItem)item).DropDownItems.Cast<ToolStripItem>().First(i => i.Text == subText)).PerformClick();
+            Application.DoEvents();
+        }
+
+        public string[] MenuTexts
+        {
+            get { return Get<ContextMenuStrip>("ctMenu").Items.Cast<ToolStripItem>().Select(i => i.Text).ToArray(); }
         }
 
         /// <summary>
