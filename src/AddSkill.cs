@@ -1,4 +1,5 @@
 using System;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 namespace DoubleX3rd
@@ -9,7 +10,7 @@ namespace DoubleX3rd
     public class AddSkill : Form
     {
         private TextBox txtSkillName;
-        private NumericUpDown numSkillLv;
+        private TextBox txtSkillLv;
         private Button btnOK;
         private Button btnCancel;
 
@@ -25,24 +26,24 @@ namespace DoubleX3rd
 
         public int SkillLv
         {
-            get { return Convert.ToInt32(this.numSkillLv.Value); }
+            get { return Convert.ToInt32(this.txtSkillLv.Text); }
         }
 
         private void btnOK_Click(object sender, EventArgs e)
         {
             if (this.txtSkillName.TextLength == 0) { MessageBox.Show("技能名を入力してください。"); return; }
+            if (!Regex.IsMatch(this.txtSkillLv.Text, @"^[0-9]+$")) { MessageBox.Show("レベルは数値を入力してください。"); return; }
             this.DialogResult = DialogResult.OK;
         }
 
         private void InitializeComponent()
         {
             this.txtSkillName = new TextBox();
-            this.numSkillLv = new NumericUpDown();
+            this.txtSkillLv = new TextBox();
             this.btnOK = new Button();
             this.btnCancel = new Button();
             Label label1 = new Label();
             Label label2 = new Label();
-            ((System.ComponentModel.ISupportInitialize)(this.numSkillLv)).BeginInit();
             this.SuspendLayout();
             // 
             // label1
@@ -66,12 +67,13 @@ namespace DoubleX3rd
             label2.Name = "label2";
             label2.Text = "レベル:";
             // 
-            // numSkillLv
+            // txtSkillLv
             // 
-            this.numSkillLv.Location = new System.Drawing.Point(70, 37);
-            this.numSkillLv.Name = "numSkillLv";
-            this.numSkillLv.Size = new System.Drawing.Size(50, 19);
-            this.numSkillLv.TabIndex = 1;
+            this.txtSkillLv.Location = new System.Drawing.Point(70, 37);
+            this.txtSkillLv.Name = "txtSkillLv";
+            this.txtSkillLv.Size = new System.Drawing.Size(39, 19);
+            this.txtSkillLv.TabIndex = 1;
+            this.txtSkillLv.Text = "0";
             // 
             // btnOK
             // 
@@ -103,7 +105,7 @@ namespace DoubleX3rd
             this.Controls.Add(label1);
             this.Controls.Add(this.txtSkillName);
             this.Controls.Add(label2);
-            this.Controls.Add(this.numSkillLv);
+            this.Controls.Add(this.txtSkillLv);
             this.Controls.Add(this.btnOK);
             this.Controls.Add(this.btnCancel);
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
@@ -113,7 +115,6 @@ namespace DoubleX3rd
             this.ShowInTaskbar = false;
             this.StartPosition = FormStartPosition.CenterParent;
             this.Text = "技能の追加";
-            ((System.ComponentModel.ISupportInitialize)(this.numSkillLv)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
         }

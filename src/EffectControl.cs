@@ -38,15 +38,7 @@ namespace DoubleX3rd
 
         private List<CharacterDataSet.CharacterEffectsRow> CheckedRows
         {
-            get
-            {
-                var rows = new List<CharacterDataSet.CharacterEffectsRow>();
-                foreach (ListViewItem item in this.lstEffect.CheckedItems)
-                {
-                    rows.Add((CharacterDataSet.CharacterEffectsRow)item.Tag);
-                }
-                return rows;
-            }
+            get { return this.lstEffect.CheckedItems.Cast<ListViewItem>().Select(item => (CharacterDataSet.CharacterEffectsRow)item.Tag).ToList(); }
         }
 
         /// <summary>
@@ -74,45 +66,21 @@ namespace DoubleX3rd
         [Browsable(false)]
         public int Dice
         {
-            get
-            {
-                int dice = 0;
-                foreach (var row in this.CheckedRows)
-                {
-                    dice += GetValue(row.DiceBase, row.DiceType, row.DiceScale, row.DiceAdd, row.DiceSign, GetLevel(row));
-                }
-                return dice;
-            }
+            get { return this.CheckedRows.Sum(row => GetValue(row.DiceBase, row.DiceType, row.DiceScale, row.DiceAdd, row.DiceSign, GetLevel(row))); }
         }
 
         /// <summary>チェックされたエフェクトのボーナス</summary>
         [Browsable(false)]
         public int Bonus
         {
-            get
-            {
-                int bonus = 0;
-                foreach (var row in this.CheckedRows)
-                {
-                    bonus += GetValue(row.BonusBase, row.BonusType, row.BonusScale, row.BonusAdd, row.BonusSign, GetLevel(row));
-                }
-                return bonus;
-            }
+            get { return this.CheckedRows.Sum(row => GetValue(row.BonusBase, row.BonusType, row.BonusScale, row.BonusAdd, row.BonusSign, GetLevel(row))); }
         }
 
         /// <summary>チェックされたエフェクトのクリティカル減少値</summary>
         [Browsable(false)]
         public int MinusCritical
         {
-            get
-            {
-                int critical = 0;
-                foreach (var row in this.CheckedRows)
-                {
-                    critical += GetValue(row.CritBase, row.CritType, row.CritScale, row.CritAdd, row.CritSign, GetLevel(row));
-                }
-                return critical;
-            }
+            get { return this.CheckedRows.Sum(row => GetValue(row.CritBase, row.CritType, row.CritScale, row.CritAdd, row.CritSign, GetLevel(row))); }
         }
 
         /// <summary>
@@ -122,18 +90,7 @@ namespace DoubleX3rd
         [Browsable(false)]
         public int UnderCritical
         {
-            get
-            {
-                int underCritical = DiceRoll.NotCritical;
-                foreach (var row in this.CheckedRows)
-                {
-                    if (row.CritUnderLimit != 0)
-                    {
-                        underCritical = Math.Min(underCritical, row.CritUnderLimit);
-                    }
-                }
-                return underCritical;
-            }
+            get { return this.CheckedRows.Where(row => row.CritUnderLimit != 0).Select(row => row.CritUnderLimit).DefaultIfEmpty(DiceRoll.NotCritical).Min(); }
         }
 
         /// <summary>チェックされたエフェクト名（一覧の順）</summary>

@@ -46,21 +46,21 @@ namespace DoubleX3rd.Tests
             using (var w = new Window())
             {
                 var skills = Window.Field<SkillListControl>(w.Get<StatusControl>("statusControl"), "ctlSkillBody");
-                Action<Form> enter(string name, int level) => f =>
+                Action<Form> enter(string name, string level) => f =>
                 {
                     Window.Field<TextBox>(f, "txtSkillName").Text = name;
-                    Window.Field<NumericUpDown>(f, "numSkillLv").Value = level;
+                    Window.Field<TextBox>(f, "txtSkillLv").Text = level;
                     Window.Field<Button>(f, "btnOK").PerformClick();
                 };
 
-                w.Answer(enter("", 1), Window.Press(DialogResult.OK), enter("白兵", 2));
+                w.Answer(enter("", "1"), Window.Press(DialogResult.OK), enter("白兵", "x"), Window.Press(DialogResult.OK), enter("白兵", "2"));
                 Window.Click(skills, "btnAdd");
-                Assert.Equal("技能名を入力してください。", w.Messages[0]);
+                Assert.Equal(new[] { "技能名を入力してください。", "レベルは数値を入力してください。" }, w.Messages);
                 Assert.Equal(new[] { "未設定:0Lv", "白兵:2Lv" }, skills.GetAllSkillListItem().Select(s => s.ToString()).ToArray());
 
-                w.Answer(enter("白兵", 4), Window.Press(DialogResult.OK));
+                w.Answer(enter("白兵", "4"), Window.Press(DialogResult.OK));
                 Window.Click(skills, "btnAdd");
-                Assert.Equal("すでに追加されています。", w.Messages[1]);
+                Assert.Equal("すでに追加されています。", w.Messages[2]);
                 Assert.Equal(new[] { "未設定:0Lv", "白兵:2Lv" }, skills.GetAllSkillListItem().Select(s => s.ToString()).ToArray());
             }
         }
