@@ -129,6 +129,7 @@ namespace DoubleX3rd.Tests
                     return;
                 }
                 handled = top;
+                // Mono's message box form keeps its text there.
                 FieldInfo text = top.GetType().GetField("msgbox_text", Private);
                 if (text != null)
                 {
@@ -145,6 +146,7 @@ namespace DoubleX3rd.Tests
         {
             _timers.ForEach(t => t.Dispose());
             Form.Dispose();
+            Directory.Delete(Folder, true);
         }
     }
 }
