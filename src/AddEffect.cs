@@ -739,6 +739,16 @@ namespace DoubleX3rd
             base.OnClosing(e);
         }
 
+        /// <summary>
+        /// True when the text matches the pattern and also fits in an int, so that the
+        /// Convert.ToInt32 calls in btnOK_Click cannot throw on it.
+        /// </summary>
+        private static bool IsInt32(string text, string pattern)
+        {
+            int value;
+            return Regex.IsMatch(text, pattern) && int.TryParse(text, out value);
+        }
+
         private void btnOK_Click(object sender, EventArgs e)
         {
             // The name is the only required text field; summary, timing, skill, difficulty, target
@@ -746,22 +756,19 @@ namespace DoubleX3rd
             if (this.txtEffectName.TextLength == 0) { MessageBox.Show("エフェクト名を入力してください。"); return; }
             // Only the cost field accepts a leading minus; every other numeric field is digits
             // only, so a negative value there is rejected rather than saved.
-            if (!Regex.IsMatch(this.txtErosionRate.Text, @"^-?[0-9]+$")) { MessageBox.Show("侵蝕値は数値を入力してください。"); return; }
-            if (!Regex.IsMatch(this.txtErosionRateLimit.Text, @"^[0-9]+$")) { MessageBox.Show("侵蝕値制限は数値を入力してください。"); return; }
-            if (!Regex.IsMatch(this.txtEffectLevel.Text, @"^[0-9]+$")) { MessageBox.Show("エフェクトレベルは数値を入力してください。"); return; }
-            // A match only proves the text is digits, not that it fits in an int; a value past
-            // Int32.MaxValue passes this check and then Convert.ToInt32 throws below, so widening
-            // the fields needs a range check too.
-            if (!Regex.IsMatch(this.txtDiceBase.Text, @"^[0-9]+$") ||
-                !Regex.IsMatch(this.txtDiceScale.Text, @"^[0-9]+$") ||
-                !Regex.IsMatch(this.txtDiceAdd.Text, @"^[0-9]+$")) { MessageBox.Show("ダイス値は数値を入力してください。"); return; }
-            if (!Regex.IsMatch(this.txtBonusBase.Text, @"^[0-9]+$") ||
-                !Regex.IsMatch(this.txtBonusScale.Text, @"^[0-9]+$") ||
-                !Regex.IsMatch(this.txtBonusAdd.Text, @"^[0-9]+$")) { MessageBox.Show("ボーナス値は数値を入力してください。"); return; }
-            if (!Regex.IsMatch(this.txtCritBase.Text, @"^[0-9]+$") ||
-                !Regex.IsMatch(this.txtCritScale.Text, @"^[0-9]+$") ||
-                !Regex.IsMatch(this.txtCritAdd.Text, @"^[0-9]+$") ||
-                !Regex.IsMatch(this.txtCritUnderLimit.Text, @"^[0-9]+$")) { MessageBox.Show("クリティカル値は数値を入力してください。"); return; }
+            if (!IsInt32(this.txtErosionRate.Text, @"^-?[0-9]+$")) { MessageBox.Show("侵蝕値は数値を入力してください。"); return; }
+            if (!IsInt32(this.txtErosionRateLimit.Text, @"^[0-9]+$")) { MessageBox.Show("侵蝕値制限は数値を入力してください。"); return; }
+            if (!IsInt32(this.txtEffectLevel.Text, @"^[0-9]+$")) { MessageBox.Show("エフェクトレベルは数値を入力してください。"); return; }
+            if (!IsInt32(this.txtDiceBase.Text, @"^[0-9]+$") ||
+                !IsInt32(this.txtDiceScale.Text, @"^[0-9]+$") ||
+                !IsInt32(this.txtDiceAdd.Text, @"^[0-9]+$")) { MessageBox.Show("ダイス値は数値を入力してください。"); return; }
+            if (!IsInt32(this.txtBonusBase.Text, @"^[0-9]+$") ||
+                !IsInt32(this.txtBonusScale.Text, @"^[0-9]+$") ||
+                !IsInt32(this.txtBonusAdd.Text, @"^[0-9]+$")) { MessageBox.Show("ボーナス値は数値を入力してください。"); return; }
+            if (!IsInt32(this.txtCritBase.Text, @"^[0-9]+$") ||
+                !IsInt32(this.txtCritScale.Text, @"^[0-9]+$") ||
+                !IsInt32(this.txtCritAdd.Text, @"^[0-9]+$") ||
+                !IsInt32(this.txtCritUnderLimit.Text, @"^[0-9]+$")) { MessageBox.Show("クリティカル値は数値を入力してください。"); return; }
 
             // The row is written only after every check has passed, so a rejected input leaves the
             // row untouched and the user stays on the dialog to correct it.

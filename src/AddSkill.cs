@@ -32,7 +32,8 @@ namespace DoubleX3rd
         private void btnOK_Click(object sender, EventArgs e)
         {
             if (this.txtSkillName.TextLength == 0) { MessageBox.Show("技能名を入力してください。"); return; }
-            if (!Regex.IsMatch(this.txtSkillLv.Text, @"^[0-9]+$")) { MessageBox.Show("レベルは数値を入力してください。"); return; }
+            int level;
+            if (!Regex.IsMatch(this.txtSkillLv.Text, @"^[0-9]+$") || !int.TryParse(this.txtSkillLv.Text, out level)) { MessageBox.Show("レベルは数値を入力してください。"); return; }
             this.DialogResult = DialogResult.OK;
         }
 

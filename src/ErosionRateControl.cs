@@ -59,11 +59,10 @@ namespace DoubleX3rd {
         }
 
         private void btnChangeNick_Click(object sender, EventArgs e) {
-            // Only an optional minus sign and digits pass; anything else does nothing at all. A
-            // number too large for int still passes the pattern, and Convert.ToInt32 then throws
-            // OverflowException.
-            if (txtAddText.TextLength > 0 && Regex.IsMatch(txtAddText.Text, "^\\-?[0-9]+$")) {
-                int add = Convert.ToInt32(txtAddText.Text);
+            // Only an optional minus sign and digits that fit in an int pass; anything else does
+            // nothing at all.
+            int add;
+            if (txtAddText.TextLength > 0 && Regex.IsMatch(txtAddText.Text, "^\\-?[0-9]+$") && int.TryParse(txtAddText.Text, out add)) {
 
                 // Only the first accepted input after a clear sets the start value; an input of 0
                 // leaves it at 0, so the next input takes its place.

@@ -157,9 +157,10 @@ namespace DoubleX3rd
         /// <returns></returns>
         private bool IsValidTextBox(TextBox textBox)
         {
-            // Allows digits only: no sign, no spaces, and not an empty string. A long digit string
-            // still passes this check even if it is too large for an int.
-            return textBox != null && Regex.IsMatch(textBox.Text, "^[0-9]+$");
+            // Allows digits only: no sign, no spaces, and not an empty string, and no number too
+            // large for an int.
+            int value;
+            return textBox != null && Regex.IsMatch(textBox.Text, "^[0-9]+$") && int.TryParse(textBox.Text, out value);
         }
 
         #endregion

@@ -70,9 +70,10 @@ namespace DoubleX3rd.Tests
                 CheckBodySkill(w);
                 w.Answer(Window.EnterEffect("txtEffectName", ""), Window.Press(DialogResult.OK),
                     Window.EnterEffect("txtEffectName", "A", "txtDiceBase", "x"), Window.Press(DialogResult.OK),
-                    Window.EnterEffect("txtDiceBase", "1"));
+                    Window.EnterEffect("txtDiceBase", "1", "txtCritUnderLimit", "99999999999"), Window.Press(DialogResult.OK),
+                    Window.EnterEffect("txtCritUnderLimit", "0"));
                 Window.Click(w.Get<EffectControl>("effectControl"), "btnAdd");
-                Assert.Equal(new[] { "エフェクト名を入力してください。", "ダイス値は数値を入力してください。" }, w.Messages);
+                Assert.Equal(new[] { "エフェクト名を入力してください。", "ダイス値は数値を入力してください。", "クリティカル値は数値を入力してください。" }, w.Messages);
                 Add(w, "txtEffectName", "B", "txtDiceBase", "2");
                 Assert.Equal(new[] { "A", "B" }, List(w).Items.Cast<ListViewItem>().Select(i => i.Text).ToArray());
 

@@ -109,6 +109,9 @@ namespace DoubleX3rd.Tests
                 body.Text = "4";
                 Window.Raise(body, "OnKeyUp", new KeyEventArgs(Keys.Return));
                 Assert.Equal("4D10 + 2 / cri:10", Upper(w));
+                body.Text = "99999999999";
+                Window.Raise(body, "OnKeyUp", new KeyEventArgs(Keys.Return));
+                Assert.Equal("0", body.Text);
 
                 body.Text = "x";
                 var validating = new System.ComponentModel.CancelEventArgs();

@@ -53,14 +53,15 @@ namespace DoubleX3rd.Tests
                     Window.Field<Button>(f, "btnOK").PerformClick();
                 };
 
-                w.Answer(enter("", "1"), Window.Press(DialogResult.OK), enter("白兵", "x"), Window.Press(DialogResult.OK), enter("白兵", "2"));
+                w.Answer(enter("", "1"), Window.Press(DialogResult.OK), enter("白兵", "x"), Window.Press(DialogResult.OK),
+                    enter("白兵", "99999999999"), Window.Press(DialogResult.OK), enter("白兵", "2"));
                 Window.Click(skills, "btnAdd");
-                Assert.Equal(new[] { "技能名を入力してください。", "レベルは数値を入力してください。" }, w.Messages);
+                Assert.Equal(new[] { "技能名を入力してください。", "レベルは数値を入力してください。", "レベルは数値を入力してください。" }, w.Messages);
                 Assert.Equal(new[] { "未設定:0Lv", "白兵:2Lv" }, skills.GetAllSkillListItem().Select(s => s.ToString()).ToArray());
 
                 w.Answer(enter("白兵", "4"), Window.Press(DialogResult.OK));
                 Window.Click(skills, "btnAdd");
-                Assert.Equal("すでに追加されています。", w.Messages[2]);
+                Assert.Equal("すでに追加されています。", w.Messages[3]);
                 Assert.Equal(new[] { "未設定:0Lv", "白兵:2Lv" }, skills.GetAllSkillListItem().Select(s => s.ToString()).ToArray());
             }
         }
