@@ -471,8 +471,8 @@ namespace DoubleX3rd
 
         /// <summary>
         /// Total roll = selected skill roll + erosion dice bonus + the four bonus panels + checked
-        /// effects. The effects' critical reduction is applied last, after a 99 (no critical) has
-        /// been turned into 10.
+        /// effects. The panels' and the effects' critical changes are applied after a 99 (no
+        /// critical) has been turned into 10.
         /// </summary>
         private void CalcDiceRoll()
         {
@@ -481,6 +481,13 @@ namespace DoubleX3rd
 
             //侵蝕率ボーナス
             roll.Dice += erosionRateControl.DiceBonus;
+
+            // 99 means no critical. It becomes 10 first so that the bonus panels' and the effects'
+            // reductions bring the critical into range instead of changing the 99.
+            if (roll.Critical == 99)
+            {
+                roll.Critical = 10;
+            }
 
             //加算ダイス計算
             AddDiceControl ad;
@@ -501,12 +508,6 @@ namespace DoubleX3rd
 
             roll.Dice += this.effectControl.Dice;
             roll.Bonus += this.effectControl.Bonus;
-            // 99 means no critical. It becomes 10 so that effect reductions can still bring the
-            // critical into range.
-            if (roll.Critical == 99)
-            {
-                roll.Critical = 10;
-            }
             roll.Critical -= this.effectControl.MinusCritical;
 
             //クリティカル下限値関連

@@ -143,12 +143,15 @@ namespace DoubleX3rd.Tests
         {
             using (var w = new Window())
             {
-                CheckBodySkill(w);
                 var panel = w.Get<AddDiceControl>("addDiceControl3");
                 Window.Field<CheckBox>(panel, "chkUse").Checked = true;
+                Window.Field<CheckBox>(panel, "chkCritMinus1").Checked = true;
+                // With no skill checked the roll has no critical, and the panel counts down from 10.
+                Assert.Equal("0D10 + 0 / cri:9", Upper(w));
+
+                CheckBodySkill(w);
                 Window.Field<NumericUpDown>(panel, "numDiceAdd").Value = 2;
                 Window.Field<NumericUpDown>(panel, "numBonusSub").Value = 5;
-                Window.Field<CheckBox>(panel, "chkCritMinus1").Checked = true;
                 Window.Field<CheckBox>(panel, "chkCritMinus2").Checked = true;
                 Assert.Equal("5D10 - 3 / cri:8", Upper(w));
 
