@@ -69,6 +69,7 @@ namespace DoubleX3rd
             this.lstSkill.TabIndex = 2;
             this.lstSkill.ItemCheck += new System.Windows.Forms.ItemCheckEventHandler(this.lstSkill_ItemCheck);
             this.lstSkill.KeyDown += new System.Windows.Forms.KeyEventHandler(this.lstSkill_KeyDown);
+            this.lstSkill.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.lstSkill_PreviewKeyDown);
             // 
             // SkillListControl
             // 

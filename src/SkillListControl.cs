@@ -199,6 +199,16 @@ namespace DoubleX3rd
             }
         }
 
+        private void lstSkill_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
+        {
+            // Mono's list box raises no KeyDown for Ctrl+Up and Ctrl+Down unless they are marked
+            // as input keys; Windows treats them as input keys already.
+            if (e.KeyData == (Keys.Up | Keys.Control) || e.KeyData == (Keys.Down | Keys.Control))
+            {
+                e.IsInputKey = true;
+            }
+        }
+
         private void lstSkill_KeyDown(object sender, KeyEventArgs e)
         {
             if (this.lstSkill.SelectedIndices.Count > 0)
@@ -211,10 +221,12 @@ namespace DoubleX3rd
                     if (index != 0)
                     {
                         SkillListItem item = (SkillListItem)this.lstSkill.Items[index];
-                        // Reinserting the same object keeps its text but not its check state, so a
-                        // moved checked item comes back unchecked.
+                        // Reinserting the same object keeps its text but not its check state, so
+                        // the check state is carried over by hand.
+                        bool isChecked = this.lstSkill.GetItemChecked(index);
                         this.lstSkill.Items.RemoveAt(index);
                         this.lstSkill.Items.Insert(index - 1, item);
+                        this.lstSkill.SetItemChecked(index - 1, isChecked);
                         this.lstSkill.SetSelected(index - 1, true);
                         // Marking the key handled stops the list from also moving the selection
                         // with the arrow key.
@@ -226,8 +238,10 @@ namespace DoubleX3rd
                     if (this.lstSkill.Items.Count > index + 1)
                     {
                         SkillListItem item = (SkillListItem)this.lstSkill.Items[index];
+                        bool isChecked = this.lstSkill.GetItemChecked(index);
                         this.lstSkill.Items.RemoveAt(index);
                         this.lstSkill.Items.Insert(index + 1, item);
+                        this.lstSkill.SetItemChecked(index + 1, isChecked);
                         this.lstSkill.SetSelected(index + 1, true);
                         e.Handled = true;
                     }
