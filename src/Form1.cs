@@ -23,11 +23,11 @@ namespace DoubleX3rd
             // critical at all. The combo binds Key as its value, so SelectedValue is an int.
             List<KeyValuePair<int, string>> critItems = new List<KeyValuePair<int, string>>();
 
-            for (int i = 10; 2 <= i; i--)
+            for (int i = 10; DiceRoll.MinCritical <= i; i--)
             {
                 critItems.Add(new KeyValuePair<int, string>(i, i.ToString()));
             }
-            critItems.Add(new KeyValuePair<int, string>(99, "しない"));
+            critItems.Add(new KeyValuePair<int, string>(DiceRoll.NotCritical, "しない"));
             this.cmbCritUnderLimit.ValueMember = "Key";
             this.cmbCritUnderLimit.DisplayMember = "Value";
             this.cmbCritUnderLimit.DataSource = critItems;
@@ -484,7 +484,7 @@ namespace DoubleX3rd
 
             // 99 means no critical. It becomes 10 first so that the bonus panels' and the effects'
             // reductions bring the critical into range instead of changing the 99.
-            if (roll.Critical == 99)
+            if (roll.Critical == DiceRoll.NotCritical)
             {
                 roll.Critical = 10;
             }
@@ -548,9 +548,9 @@ namespace DoubleX3rd
             int adjCrit = _lastCreateDice.Critical;
             if (cmbCritUnderLimit.SelectedIndex != -1)
             {
-                if ((int)this.cmbCritUnderLimit.SelectedValue == 99)
+                if ((int)this.cmbCritUnderLimit.SelectedValue == DiceRoll.NotCritical)
                 {
-                    adjCrit = 99;
+                    adjCrit = DiceRoll.NotCritical;
                 }
                 else if ((int)this.cmbCritUnderLimit.SelectedValue > adjCrit)
                 {
@@ -637,10 +637,5 @@ namespace DoubleX3rd
             chocoa.SendPrivateMessage(serverID, channel, message);
         }
         #endregion
-
-        /// <summary>
-        /// Local zero-argument Func, as used by LoadDataSet.
-        /// </summary>
-        public delegate TResult Func<TResult>();
     }
 }
