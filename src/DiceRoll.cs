@@ -81,10 +81,10 @@ namespace DoubleX3rd
         /// <param name="bonus"></param>
         /// <param name="crit"></param>
         /// <returns></returns>
-        public static DiceRoll NewDiceRole(int dice, int bonus, int crit)
+        public static DiceRoll NewDiceRoll(int dice, int bonus, int crit)
         {
             // Uses MinCritical as the lower limit, so this matches the setter's own clamp.
-            return NewDiceRole(dice, bonus, crit, MinCritical);
+            return NewDiceRoll(dice, bonus, crit, MinCritical);
         }
 
         /// <summary>
@@ -95,7 +95,7 @@ namespace DoubleX3rd
         /// <param name="crit"></param>
         /// <param name="underCrit">クリティカルが下限未満の場合に、下限を返す</param>
         /// <returns></returns>
-        public static DiceRoll NewDiceRole(int dice, int bonus, int crit, int underCrit)
+        public static DiceRoll NewDiceRoll(int dice, int bonus, int crit, int underCrit)
         {
             DiceRoll roll = new DiceRoll();
             roll.Dice = dice;
