@@ -139,8 +139,7 @@ namespace DoubleX3rd
             {
                 DiceRoll roll = GetDice(textBox, mapping[textBox].Value);
 
-                var kvp = mapping[textBox];
-                kvp.Key.Text = roll.ToString();
+                mapping[textBox].Key.Text = roll.ToString();
                 // The host is told only when this attribute owns the checked skill; otherwise just
                 // its own roll box is refreshed.
                 if (mapping[textBox].Value.IsChecked)
